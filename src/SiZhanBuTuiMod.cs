@@ -38,7 +38,7 @@ namespace SiZhanBuTui
             ls.Begin(canvs);
 
             bool[] theswitch = new bool[4];
-            ls.Label("SiZhanBuTuiSetting:".Translate());
+            ls.Label("SiZhanBuTuiSetting".Translate());
 
             ls.Gap(12f);
             theswitch[0] = ls.RadioButton("SiZhanBuTuiAllFix".Translate(), this.Theswitch == 0);
