@@ -66,9 +66,9 @@ namespace SiZhanBuTui
 
         public override void ExposeData()
         {
-            // forceSave writes the value even when it equals the default 0, and a missing key
-            // loads as 0.
-            Scribe_Values.Look(ref Theswitch, "Theswitch", 0, true);
+            // forceSave writes the value even when it equals the default 1, and a missing key
+            // loads as 1.
+            Scribe_Values.Look(ref Theswitch, "Theswitch", 1, true);
 
         }
     }
