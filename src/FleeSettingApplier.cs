@@ -11,10 +11,10 @@ namespace SiZhanBuTui
 
             // Deferred until loading finishes so every FactionDef is in the database; a setting
             // changed later reaches defs only on the next startup.
-            LongEventHandler.ExecuteWhenFinished(FuckJon);
+            LongEventHandler.ExecuteWhenFinished(ApplySetting);
         }
 
-        static void FuckJon()
+        static void ApplySetting()
         {
 
             foreach (FactionDef FactionDef in DefDatabase<FactionDef>.AllDefs)
