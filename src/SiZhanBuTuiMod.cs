@@ -31,11 +31,11 @@ namespace SiZhanBuTui
         /// Values 0 to 3 match the four radio buttons in order.
         /// </summary>
         public int Theswitch = 1;
-        public void DoWindowContents(Rect canvs)
+        public void DoWindowContents(Rect rect)
         {
             Listing_Standard ls = new Listing_Standard();
             ls.ColumnWidth = 250f;
-            ls.Begin(canvs);
+            ls.Begin(rect);
 
             bool[] theswitch = new bool[4];
             ls.Label("SiZhanBuTuiSetting".Translate());
